@@ -477,9 +477,9 @@ namespace TaltaNex
 
 		public Form1(bool sw, bool batch, bool chartContrast)
 		{
+			processing = TaltaNexProcess.Instance();
 			InitializeComponent();
 			MouseWheel += Form1_MouseWheel;
-			processing = TaltaNexProcess.Instance();
 			CultureInfo currentCulture = CultureInfo.CurrentCulture;
 			if (currentCulture.Name == "ja-JP")
 			{
@@ -784,11 +784,11 @@ namespace TaltaNex
 			pctCroppedPicture.Refresh();
 			if (processing.AbsoluteContrastSeries != null)
 			{
-				processing.AbsoluteContrastSeries.Points.Clear();
+				while (processing.AbsoluteContrastSeries.Points.Count > 0) processing.AbsoluteContrastSeries.Points.RemoveAt(0);
 			}
 			if (processing.RelativeContrastSeries != null)
 			{
-				processing.RelativeContrastSeries.Points.Clear();
+				while (processing.RelativeContrastSeries.Points.Count > 0) processing.RelativeContrastSeries.Points.RemoveAt(0);
 			}
 		}
 	}

@@ -41,7 +41,7 @@ namespace TaltaNex
 
             // 出力ファイル名リスト
             DateTime dt = DateTime.Now;
-            string outputPath = string.Format(@"{0}\{1}_{2}.csv", txtBatchInputFolder.Text, txtBatchOutputFilename.Text, dt.ToString("yyyyMMddHHmmss"));
+            string outputPath = Path.Combine(txtBatchInputFolder.Text, string.Format("{0}_{1}.csv", txtBatchOutputFilename.Text, dt.ToString("yyyyMMddHHmmss")));
             Console.WriteLine(outputPath);
 
             // 格納用クラスに値を代入
@@ -63,7 +63,7 @@ namespace TaltaNex
                 try
                 {
                     // フルパスで取得
-                    string targetImageFile = string.Format("{0}\\{1}", txtBatchInputFolder.Text, target);
+                    string targetImageFile = Path.Combine(txtBatchInputFolder.Text, target);
                     targetImageFile = System.IO.Path.GetFullPath(targetImageFile);
 
                     // 画像読み込み

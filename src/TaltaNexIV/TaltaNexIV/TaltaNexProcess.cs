@@ -649,11 +649,11 @@ namespace TaltaNex
             {
                 if (AbsoluteContrast[idx] > 0)
                 {
-                    _AbsoluteContrastSeries.Points.AddXY(SpatialFrequency[idx], AbsoluteContrast[idx]);
+                    _AbsoluteContrastSeries.Points.Add(new DataPoint(SpatialFrequency[idx], AbsoluteContrast[idx]));
                 }
                 if (RelativeContrast[idx] > 0)
                 {
-                    _RelativeContrastSeries.Points.AddXY(SpatialFrequency[idx], RelativeContrast[idx]);
+                    _RelativeContrastSeries.Points.Add(new DataPoint(SpatialFrequency[idx], RelativeContrast[idx]));
                 }
             }
         }
@@ -875,7 +875,7 @@ namespace TaltaNex
                 }
                 else
                 {
-                    if (_WedgeType == WedgeType.WEDGE_TYPE_31_LINES)
+                    if (_WedgeType == WedgeType.WEDGE_TYPE_9_LINES)
                     {
                         bitmapBytes = TrimVertical31VR(originalImageBytes, originalStrides, data.Stride, trimAreaRect.X, trimAreaRect.Y, trimAreaRect.Width, trimAreaRect.Height);
                         _actualDirection = AnalyzeDirection.ANALYZE_DIRECTION_90_DEGREES;
@@ -1172,7 +1172,7 @@ namespace TaltaNex
             int lholdX = 2 * zure2;
             int lholdY = (2 * zure1) - 1;
 
-            if (_TrimMode == AppMode.APP_IV_MODE)
+            if (_TrimMode == AppMode.APP_ACE_MODE)
             {
                 TrimWriteH(trimRBytes, trimGBytes, trimBBytes, lholdX, lholdY);
             }
@@ -1246,7 +1246,7 @@ namespace TaltaNex
             int lholdX = 2 * zure1;
             int lholdY = (2 * zure2) - 1;
 
-            if (_TrimMode == AppMode.APP_IV_MODE)
+            if (_TrimMode == AppMode.APP_ACE_MODE)
             {
                 TrimWriteH(trimRBytes, trimGBytes, trimBBytes, lholdX, lholdY);
             }

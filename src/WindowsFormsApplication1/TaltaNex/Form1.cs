@@ -195,7 +195,7 @@ namespace TaltaNex
 		private Rectangle GetImageRectangle()
 		{
 			PropertyInfo pi = pctTargetPicture.GetType().GetProperty("ImageRectangle", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-			Rectangle r = (Rectangle)pi.GetValue(pctTargetPicture, null);
+			Rectangle r = (pi != null) ? (Rectangle)pi.GetValue(pctTargetPicture, null) : pctTargetPicture.ClientRectangle;
 			
 			return r;
 		}
