@@ -143,6 +143,10 @@ namespace TaltaNex.Tests
                 Assert.Equal(orange, shown.GetPixel(TestUtil.WedgeLeft(5) + i * 4, 20 - 2).ToArgb());
             }
             Assert.NotEqual(orange, shown.GetPixel(TestUtil.WedgeLeft(5) + 2, 20 - 2).ToArgb());
+
+            // ウェッジが無ければ (開始 -1、終わり 0) 記録は描かない
+            Measure(TestUtil.Wedge(5, 0, 0, 0, 60));
+            processing.DrawDetRcrd();
         }
 
         [Fact]

@@ -666,7 +666,7 @@ namespace TaltaNex
                 System.Drawing.SolidBrush DetBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(255, 128, 0)); // Orange
                 System.Drawing.Pen DetPen = new System.Drawing.Pen(DetBrush, 1);
                 int wClr = 0;
-                for (int i = _WedgeStartPosition; i < WedgeEndPosition; i++)
+                for (int i = Math.Max(_WedgeStartPosition, 0); i < WedgeEndPosition; i++)
                     {
                         wClr = i * RCRD_SIZE;
                         for (int j = 1; j < RCRD_SIZE; j++)
