@@ -102,21 +102,19 @@ namespace TaltaNex.Tests
         }
 
         [Fact]
+        public void LinesFainterThanCAreNotCounted()
+        {
+            // 明暗差 8 (C=10 未満) の線はウェッジにならない
+            Measure(TestUtil.Wedge(5, 10, 30, 50, 60, dark: 247));
+
+            Assert.Equal(-1, processing.MeasureResult);
+        }
+
+        [Fact]
         public void ContrastFollowsTheWedgeRows()
         {
             // 線を灰色 (128) にすると、コントラストは (255-128)/255 と (255-128)/(255+128)
-            var crop = TestUtil.Wedge(5, 10, 30, 50, 60);
-            for (int y = 0; y < crop.Height; y++)
-            {
-                for (int x = 0; x < crop.Width; x++)
-                {
-                    if (crop.GetPixel(x, y).R == 0)
-                    {
-                        crop.SetPixel(x, y, Color.FromArgb(128, 128, 128));
-                    }
-                }
-            }
-            Measure(crop);
+            Measure(TestUtil.Wedge(5, 10, 30, 50, 60, dark: 128));
 
             var absolute = processing.AbsoluteContrastSeries.Points;
             var relative = processing.RelativeContrastSeries.Points;

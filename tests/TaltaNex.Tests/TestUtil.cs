@@ -37,9 +37,9 @@ namespace TaltaNex.Tests
         }
 
         /// <summary>
-        /// 白地に lines 本の暗線 (幅 2、間隔 4) を start 行から描き、limit 行からは 1 本の帯に潰して end 行で終える
+        /// 白地に lines 本の暗線 (幅 2、間隔 4、輝度 dark) を start 行から描き、limit 行からは 1 本の帯に潰して end 行で終える
         /// </summary>
-        public static Bitmap Wedge(int lines, int start, int limit, int end, int height, int width = 48)
+        public static Bitmap Wedge(int lines, int start, int limit, int end, int height, int width = 48, int dark = 0)
         {
             var bmp = new Bitmap(width, height, PixelFormat.Format24bppRgb);
             int left = WedgeLeft(lines, width);
@@ -48,8 +48,8 @@ namespace TaltaNex.Tests
                 for (int x = 0; x < width; x++)
                 {
                     bool inWedge = y >= start && y < end && x >= left && x < left + lines * 4 - 2;
-                    bool dark = inWedge && (y >= limit || (x - left) % 4 < 2);
-                    bmp.SetPixel(x, y, dark ? Color.Black : Color.White);
+                    bool isDark = inWedge && (y >= limit || (x - left) % 4 < 2);
+                    bmp.SetPixel(x, y, isDark ? Color.FromArgb(dark, dark, dark) : Color.White);
                 }
             }
             return bmp;
