@@ -41,7 +41,6 @@ namespace
     };
 
     // 直前の計測の行ごとの結果
-    int g_Height = 0;
     std::vector<RowLines> g_Rows;
     std::vector<double> g_Absolute;
     std::vector<double> g_Relative;
@@ -127,7 +126,6 @@ namespace
 /// </summary>
 TALTANEX_API void TALTANEX_CALL LoadDll()
 {
-    g_Height = 0;
     g_Rows.clear();
     g_Absolute.clear();
     g_Relative.clear();
@@ -157,7 +155,6 @@ TALTANEX_API int TALTANEX_CALL MeasureResolution(const unsigned char* r, const u
     int* wedgeStart, int* wedgeEnd, int* limitPos, int* limitRes)
 {
     LoadDll();
-    g_Height = height;
     g_Absolute.assign(height, -1.0);
     g_Relative.assign(height, -1.0);
     g_Frequency.assign(height, 0);
@@ -297,7 +294,7 @@ TALTANEX_API void TALTANEX_CALL GetContrast(double* absolute, double* relative, 
 {
     for (int y = 0; y < num; y++)
     {
-        bool measured = (y < g_Height && !g_Absolute.empty());
+        bool measured = (y < (int)g_Absolute.size());
         absolute[y] = measured ? g_Absolute[y] : -1.0;
         relative[y] = measured ? g_Relative[y] : -1.0;
         frequency[y] = measured ? g_Frequency[y] : 0;

@@ -33,9 +33,14 @@ namespace TaltaNex.Tests
             return Save(Wedge(5, 10, 50, 80, 100, 120), name);
         }
 
-        static void Mouse(Form1 form, string handler, MouseButtons button, int x, int y)
+        /// <summary>
+        /// 元画像の表示 (pctTargetPicture) の上で (x0, y0) から (x1, y1) までドラッグする
+        /// </summary>
+        static void Drag(Form1 form, MouseButtons button, int x0, int y0, int x1, int y1)
         {
-            Call(form, handler, null, new MouseEventArgs(button, 1, x, y, 0));
+            Call(form, "pctTargetPicture_MouseDown", null, new MouseEventArgs(button, 1, x0, y0, 0));
+            Call(form, "pctTargetPicture_MouseMove", null, new MouseEventArgs(button, 1, x1, y1, 0));
+            Call(form, "pctTargetPicture_MouseUp", null, new MouseEventArgs(button, 1, x1, y1, 0));
         }
 
         static string[] TabNames(Form1 form)
@@ -130,29 +135,21 @@ namespace TaltaNex.Tests
             var trim = new[] { "txtTrimPointX", "txtTrimPointY", "txtTrimWidth", "txtTrimHeight" }
                 .Select(n => Get<NumericUpDown>(form, n)).ToArray();
 
-            Mouse(form, "pctTargetPicture_MouseDown", MouseButtons.Left, 40, 5);
-            Mouse(form, "pctTargetPicture_MouseMove", MouseButtons.Left, 80, 90);
-            Mouse(form, "pctTargetPicture_MouseUp", MouseButtons.Left, 80, 90);
+            Drag(form, MouseButtons.Left, 40, 5, 80, 90);
             Assert.Equal(new decimal[] { 40, 5, 40, 85 }, trim.Select(t => t.Value));
 
             // 右ドラッグで枠を動かす
-            Mouse(form, "pctTargetPicture_MouseDown", MouseButtons.Right, 50, 20);
-            Mouse(form, "pctTargetPicture_MouseMove", MouseButtons.Right, 55, 23);
-            Mouse(form, "pctTargetPicture_MouseUp", MouseButtons.Right, 55, 23);
+            Drag(form, MouseButtons.Right, 50, 20, 55, 23);
             Assert.Equal(new decimal[] { 45, 8, 40, 85 }, trim.Select(t => t.Value));
 
             // 45 度では対角線のひし形: 上の頂点と左右の幅
             Get<ComboBox>(form, "cmbAnalyzeDirection").SelectedIndex = 1;
-            Mouse(form, "pctTargetPicture_MouseDown", MouseButtons.Left, 40, 50);
-            Mouse(form, "pctTargetPicture_MouseMove", MouseButtons.Left, 80, 50);
-            Mouse(form, "pctTargetPicture_MouseUp", MouseButtons.Left, 80, 50);
+            Drag(form, MouseButtons.Left, 40, 50, 80, 50);
             Assert.Equal(new decimal[] { 60, 30, 20, 20 }, trim.Select(t => t.Value));
 
             // 数値の入力でも枠が決まる
             Get<ComboBox>(form, "cmbAnalyzeDirection").SelectedIndex = 0;
-            Mouse(form, "pctTargetPicture_MouseDown", MouseButtons.Left, 40, 5);
-            Mouse(form, "pctTargetPicture_MouseMove", MouseButtons.Left, 80, 90);
-            Mouse(form, "pctTargetPicture_MouseUp", MouseButtons.Left, 80, 90);
+            Drag(form, MouseButtons.Left, 40, 5, 80, 90);
             trim[2].Value = 30;
             Assert.Equal(new Point(40, 5), TaltaNexProcess.Instance().MouseDownPoint);
             Assert.Equal(new Point(70, 90), TaltaNexProcess.Instance().MouseUpPoint);
@@ -168,9 +165,7 @@ namespace TaltaNex.Tests
             Call(form, "ReadPicture", Chart());
             Get<TextBox>(form, "txtFilename").Text = "chart.bmp";
             Get<TextBox>(form, "txtPictureHeight").Text = "1680";
-            Mouse(form, "pctTargetPicture_MouseDown", MouseButtons.Left, 40, 5);
-            Mouse(form, "pctTargetPicture_MouseMove", MouseButtons.Left, 80, 90);
-            Mouse(form, "pctTargetPicture_MouseUp", MouseButtons.Left, 80, 90);
+            Drag(form, MouseButtons.Left, 40, 5, 80, 90);
             // 切り取り画像は保存しない
             Answer(DialogResult.No);
             Call(form, "btnProcTrim_Click", null, EventArgs.Empty);
