@@ -502,6 +502,7 @@ namespace TaltaNex
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 

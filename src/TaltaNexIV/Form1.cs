@@ -195,6 +195,7 @@ namespace TaltaNex
             catch (Exception writeErr)
             {
                 Console.WriteLine(writeErr.Message);
+                MessageBox.Show(writeErr.Message);
             }
 
             grpBatchInput.Enabled = true;
@@ -349,12 +350,19 @@ namespace TaltaNex
         private void SettingSave()
         {
             string path = System.Environment.CurrentDirectory;
-            StreamWriter sw = new StreamWriter(path + SETTING_FNAME, false, Encoding.GetEncoding("Shift_JIS"));
-            for (int i = 0; i < PARAM_COUNTS; i++)
+            try
             {
-                sw.WriteLine(this.calcParam[i].ToString());
+                StreamWriter sw = new StreamWriter(path + SETTING_FNAME, false, Encoding.GetEncoding("Shift_JIS"));
+                for (int i = 0; i < PARAM_COUNTS; i++)
+                {
+                    sw.WriteLine(this.calcParam[i].ToString());
+                }
+                sw.Close();
             }
-            sw.Close();
+            catch (Exception writeErr)
+            {
+                MessageBox.Show(writeErr.Message);
+            }
         }
 
         /// <summary>
@@ -625,6 +633,12 @@ namespace TaltaNex
         /// </summary>
         private void ViewCentering()
         {
+            // 画像が存在しない場合は処理しない
+            if (this.processing.OriginalImage == null)
+            {
+                return;
+            }
+
             int imageWidth = (int)(this.processing.OriginalImage.Width * this.processing.ZoomRatio);
             int imageHeight = (int)(this.processing.OriginalImage.Height * this.processing.ZoomRatio);
 
@@ -676,15 +690,15 @@ namespace TaltaNex
 
             logOf10Dev = Math.Pow(10, Math.Floor(Math.Log10(simpleInterval)));              // 仮の描画間隔を常用対数に当てはめ、切り捨て、10の累乗にしてみる。
 
-            if (2.0D >= logOf10Dev)
+            if (2.0D >= simpleInterval / logOf10Dev)
             {
                 correntInterval = logOf10Dev * 1.0D;
             }
-            else if (2.5D >= logOf10Dev)
+            else if (2.5D >= simpleInterval / logOf10Dev)
             {
                 correntInterval = logOf10Dev * 2.0D;
             }
-            else if (5.0D >= logOf10Dev)
+            else if (5.0D >= simpleInterval / logOf10Dev)
             {
                 correntInterval = logOf10Dev * 2.5D;
             }

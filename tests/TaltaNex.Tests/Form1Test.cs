@@ -96,8 +96,11 @@ namespace TaltaNex.Tests
         {
             var form = CreateForm();
             Get<TabControl>(form, "tabSelect").SelectedIndex = 1;
-            Call(form, "ReadPicture", Save(Wedge(5, 10, 50, 80, 1200, 1600), "large.bmp"));
             var processing = TaltaNexProcess.Instance();
+            // 画像を開く前の「中央に表示」(Ctrl+2) は何もしない
+            typeof(TaltaNexProcess).GetField("_OriginalImage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(processing, null);
+            Call(form, "Form1_KeyDown", null, new KeyEventArgs(Keys.D2 | Keys.Control));
+            Call(form, "ReadPicture", Save(Wedge(5, 10, 50, 80, 1200, 1600), "large.bmp"));
             var status = Get<ToolStripStatusLabel>(form, "toolStripStatusLabelImageInfo");
             Assert.Contains("Image Width : 1600  Image Height : 1200", status.Text);
             Assert.Contains("Zoom : 100%", status.Text);
@@ -189,13 +192,19 @@ namespace TaltaNex.Tests
             Assert.Equal(45, processing.LimitingResolutionPosition);
 
             // 結果のコピー: クリップボードと作業フォルダの result.csv
-            string work = Path.Combine(TempDir(), "work");
+            string work = Path.Combine(TempDir(), "work" + DateTime.Now.Ticks);
             Directory.CreateDirectory(work);
             Environment.CurrentDirectory = work;
             Call(form, "buttonMeasureResultCopy_Click", null, EventArgs.Empty);
             string[] csv = File.ReadAllLines(Path.Combine(work, "result.csv"), System.Text.Encoding.GetEncoding(932));
             Assert.Equal("329本,TaltaNex 3.1,5," + Properties.Resources.DirectionValueHorz + ",1680,chart.bmp,40,5,40,85", csv[1]);
             Assert.Equal(string.Join("\r\n", csv), Clipboard.GetText());
+            // result.csv を書けないときは知らせる
+            File.Delete(Path.Combine(work, "result.csv"));
+            Directory.CreateDirectory(Path.Combine(work, "result.csv"));
+            var dialogs = Answer(DialogResult.OK);
+            Call(form, "buttonMeasureResultCopy_Click", null, EventArgs.Empty);
+            Assert.Single(dialogs);
 
             // 再表示で描いた線が消え、上下反転を付けると画像が反転する
             var before = (Bitmap)processing.CroppedImage.Clone();
@@ -216,6 +225,8 @@ namespace TaltaNex.Tests
             var graph = Get<GraphControl>(form, "graphControl");
             Assert.Same(TaltaNexProcess.Instance().AbsoluteContrastSeries, graph.DrawGridArea.AbsoluteData);
             Assert.Equal(300, graph.DrawGridArea.IntervalW);
+            // コントラスト最大 1.1 を 4 分割: 0.275 より小さい切りのよい間隔 0.25
+            Assert.Equal(0.25f, graph.DrawGridArea.IntervalH);
             Assert.Equal(329, graph.DrawGridArea.LimitingResolution);
             Assert.Equal(70, graph.DrawGridArea.AbsoluteData.Points.Count);
 
@@ -264,6 +275,13 @@ namespace TaltaNex.Tests
             // 100 + 400 * 60 / 70
             Assert.Contains("b.bmp,443本", csv);
             Assert.Contains("c.jpg," + Properties.Resources.BatchRoadImageErrorMessage, csv);
+
+            // 出力ファイルを作れないときは知らせる
+            Get<TextBox>(form, "txtBatchOutputFilename").Text = "missing/batch_result";
+            var dialogs = Answer(DialogResult.OK);
+            Call(form, "btnBatchExec_Click", null, EventArgs.Empty);
+            Assert.Single(dialogs);
+            Assert.Single(Directory.GetFiles(folder, "*.csv", SearchOption.AllDirectories));
         }
 
         [Fact]
@@ -305,6 +323,14 @@ namespace TaltaNex.Tests
             Assert.Equal(2, dialogs.Count);
             Assert.Equal(Color.Red, text[4].BackColor);
             Assert.Equal(500, form.calcParam[4]);
+
+            // Setting.csv を書けないときは知らせて続ける
+            File.Delete(work + Form1.SETTING_FNAME);
+            Directory.CreateDirectory(work + Form1.SETTING_FNAME);
+            text[4].Text = "500";
+            dialogs = Answer(DialogResult.OK, DialogResult.OK);
+            Call(form, "btnSave_Click", null, EventArgs.Empty);
+            Assert.Equal(2, dialogs.Count);
         }
 
         [Fact]
