@@ -254,61 +254,61 @@ namespace TaltaNex
             calcParam[2] = _cBrate;
 
             // 明暗境界の輝度値範囲下限（暗） (修正値対応済)     g1.6C
-            calcParam[3] = 100.0;
+            calcParam[3] = _c31_5_0_A;
 
             // 明暗境界の輝度値範囲上限（明）(修正値対応済)     g1.6C
-            calcParam[4] = 500.0;
+            calcParam[4] = _c31_5_0_B;
 
             // 境界とみなすためのGRAD値  (修正値対応済)     g1.6C
-            calcParam[5] = 10.0;
+            calcParam[5] = _c31_5_0_C;
 
             // Ｚ方向に輝度値範囲をチェックする要素数  (修正値対応済)     g1.6C
-            calcParam[6] = 3.0;
+            calcParam[6] = _c31_5_0_D;
 
             // (31.9.0.B専用)明暗境界の輝度値範囲下限（暗） (修正値対応済)     g1.6C
-            calcParam[7] = 100.0;
+            calcParam[7] = _c31_5_45_A;
 
             // 明暗境界の輝度値範囲上限（明）     g1.6C
-            calcParam[8] = 500.0;
+            calcParam[8] = _c31_5_45_B;
 
             // //境界とみなすためのGRAD値  調整用 20 初期値 g1.6C
-            calcParam[9] = 20.0;
+            calcParam[9] = _c31_5_45_C;
 
             // Ｚ方向に輝度値範囲をチェックする要素数     g1.6C
-            calcParam[10] = 3.0;
+            calcParam[10] = _c31_5_45_D;
 
             // 白地の色のしきい値（現像機誤差の分） untacted.17 以下の値で白領域を見る物のように変更  (修正値対応済)     g1.6C
-            calcParam[11] = 500.0;
+            calcParam[11] = _c31_9_0_A;
 
             // (31.9.0.B専用)白地の色のしきい値（現像機誤差の分） 10 以下の値で白領域を見る物を変更 5000 初期値    g1.6C
             calcParam[12] = _c31_9_0_B;
 
             // 黒地の色のしきい値（現像機誤差の分）  12 以下の値で黒領域を見る物を変更 10 初期値  (修正値対応済)    g1.6C
-            calcParam[13] = 10.0;
+            calcParam[13] = _c31_9_0_C;
 
             // Ｚ方向に輝度値範囲をチェック時の許容閾値 3 初期値(修正値対応済)    g1.6C
-            calcParam[14] = 3.0;
+            calcParam[14] = _c31_9_0_D;
 
             // 白地黒地間の線検出の検出輝度明暗差の許容値  (31.9.0.B専用)500 => 1000     g1.6C
-            calcParam[15] = 500.0;
+            calcParam[15] = _c31_9_45_A;
 
             // (31.9.0.B専用)境界とみなすためのGRAD値  調整用　20 初期値     g1.6C
-            calcParam[16] = 500.0;
+            calcParam[16] = _c31_9_45_B;
 
             // Ｚ方向に輝度値範囲をチェックする要素数    g1.6C
-            calcParam[17] = 20.0;
+            calcParam[17] = _c31_9_45_C;
 
             // 白地の色のしきい値（現像機誤差の分）     g1.6C
-            calcParam[18] = 3.0;
+            calcParam[18] = _c31_9_45_D;
 
             // ACE専用)黒地の色のしきい値（現像機誤差の分）   g1.6C
-            calcParam[19] = 200.0;
+            calcParam[19] = _cACE_A;
 
             // (ACE専用)白地の色のしきい値（現像機誤差の分）   g1.6C
             calcParam[20] = _cACE_B;
 
             // Ｚ方向に輝度値範囲をチェック時の許容閾値     g1.6C
-            calcParam[21] = 200.0;
+            calcParam[21] = _cACE_C;
 
             // //Ｚ方向に輝度値範囲をチェックする要素数   g1.6C
             calcParam[22] = _cACE_D;
@@ -475,7 +475,7 @@ namespace TaltaNex
         private void AdjustTrimScrollBar()
         {
             // 画像移動操作パネルがどの画面で操作されているか
-            if (this.tabSelect.SelectedIndex != 1)
+            if (this.tabSelect.SelectedIndex != C_TAB_INDEX_TRIM)
             {
                 return;
             }

@@ -330,22 +330,22 @@ namespace TaltaNex
 			if(!IsSetting)
 			{
 				// 設定なしの時は、変換テーブルは非表示
-				_tabPageManager.ChangeTabPageVisible(4, false);
+				_tabPageManager.ChangeTabPageVisible(C_TAB_INDEX_SETTING, false);
 			}
 			
 			if(IsBatch)
 			{
 				// 連続測定モードの時は、表示を変える
-			   	_tabPageManager.ChangeTabPageVisible(3, true);
+			   	_tabPageManager.ChangeTabPageVisible(C_TAB_INDEX_BATCH, true);
 			}
 			else
 			{
 				// 通常測定モードの時は、表示を変える
-				_tabPageManager.ChangeTabPageVisible(3, false);
+				_tabPageManager.ChangeTabPageVisible(C_TAB_INDEX_BATCH, false);
 			}
 			
 			// メインフォームの最小のサイズを設定
-			MinimumSize = new Size(746, 617);
+			MinimumSize = new Size(Const.SCREEN_SIZE_MIN_X, Const.SCREEN_SIZE_MIN_Y);
 			
 			// Trimのコントロールを処理
 			SetupTrimControl();
@@ -397,7 +397,7 @@ namespace TaltaNex
 
 		void Form1_KeyDown(object sender, KeyEventArgs e)
 		{
-			if(tabSelect.SelectedIndex != 1)
+			if(tabSelect.SelectedIndex != C_TAB_INDEX_TRIM)
 			{
 				return;
 			}
@@ -440,12 +440,12 @@ namespace TaltaNex
 						if(e.Shift == false)
 						{
 							x = processing.ZoomRectangle.X;
-							y = processing.ZoomRectangle.Y + 50;
+							y = processing.ZoomRectangle.Y + PIX_Y_NORMAL;
 						}
 						else
 						{
 							x = processing.ZoomRectangle.X;
-							y = processing.ZoomRectangle.Y + 1;
+							y = processing.ZoomRectangle.Y + PIX_Y_SHIFT;
 						}
 						AdjustImageViewArea(
 							x,
@@ -472,12 +472,12 @@ namespace TaltaNex
 						if(e.Shift == false)
 						{
 							x = processing.ZoomRectangle.X;
-							y = processing.ZoomRectangle.Y - 50;
+							y = processing.ZoomRectangle.Y - PIX_Y_NORMAL;
 						}
 						else
 						{
 							x = processing.ZoomRectangle.X;
-							y = processing.ZoomRectangle.Y - 1;
+							y = processing.ZoomRectangle.Y - PIX_Y_SHIFT;
 						}
 						AdjustImageViewArea(
 							x,
@@ -500,12 +500,12 @@ namespace TaltaNex
 						int y;
 						if(e.Shift == false)
 						{
-							x = processing.ZoomRectangle.X + 50;
+							x = processing.ZoomRectangle.X + PIX_X_NORMAL;
 							y = processing.ZoomRectangle.Y;
 						}
 						else
 						{
-							x = processing.ZoomRectangle.X + 1;
+							x = processing.ZoomRectangle.X + PIX_X_SHIFT;
 							y = processing.ZoomRectangle.Y;
 						}
 						AdjustImageViewArea(
@@ -527,12 +527,12 @@ namespace TaltaNex
 						int y;
 						if(e.Shift == false)
 						{
-							x = processing.ZoomRectangle.X - 50;
+							x = processing.ZoomRectangle.X - PIX_X_NORMAL;
 							y = processing.ZoomRectangle.Y;
 						}
 						else
 						{
-							x = processing.ZoomRectangle.X - 1;
+							x = processing.ZoomRectangle.X - PIX_X_SHIFT;
 							y = processing.ZoomRectangle.Y;
 						}
 						AdjustImageViewArea(
@@ -553,7 +553,7 @@ namespace TaltaNex
 		
 		void Form1_KeyUp(object sender, KeyEventArgs e)
 		{
-			if(tabSelect.SelectedIndex != 1)
+			if(tabSelect.SelectedIndex != C_TAB_INDEX_TRIM)
 			{
 				return;
 			}
@@ -609,7 +609,7 @@ namespace TaltaNex
 
 			if(ofd.ShowDialog() == DialogResult.OK)
 			{
-				if(tabSelect.SelectedIndex == 2)
+				if(tabSelect.SelectedIndex == C_TAB_INDEX_MEASURE)
 				{
 					txtMeasureFileName.Text = Path.GetFileName(ofd.FileName);
 
@@ -679,7 +679,7 @@ namespace TaltaNex
 
 					UpdateToolStripStatusLabelImageInfo();
 					
-					tabSelect.SelectedIndex = 1;
+					tabSelect.SelectedIndex = C_TAB_INDEX_TRIM;
 				}
 			}
 		}
@@ -713,7 +713,7 @@ namespace TaltaNex
 
 		void tabSelect_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if(tabSelect.SelectedIndex == 1)
+			if(tabSelect.SelectedIndex == C_TAB_INDEX_TRIM)
 			{
 				// トリミングタブの場合
 				UpdateToolStripStatusLabelImageInfo();
@@ -726,7 +726,7 @@ namespace TaltaNex
 				toolStripMenuItemFileTitle.Enabled = true;
 				toolStripMenuItemViewTitle.Enabled = true;
 			}
-			else if(tabSelect.SelectedIndex == 2)
+			else if(tabSelect.SelectedIndex == C_TAB_INDEX_MEASURE)
 			{
 				// 測定タブの場合
 				toolStripMenuItemFileTitle.Enabled = true;

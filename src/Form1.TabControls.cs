@@ -28,7 +28,7 @@ namespace TaltaNex
         /// </summary>
         private void pctTargetPicture_PreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
         {
-            if(this.tabSelect.SelectedIndex != 1) return;
+            if(this.tabSelect.SelectedIndex != C_TAB_INDEX_TRIM) return;
 
             KeyEventArgs keyEvent = new KeyEventArgs(e.KeyData);
             switch (e.KeyCode)
@@ -126,7 +126,7 @@ namespace TaltaNex
             }
 
             this.textBoxMeasureMonitoring.Text = Resources.MonitoringValueAcquisitionEnded;
-            this.tabSelect.SelectedIndex = 2;   // 測定結果画面
+            this.tabSelect.SelectedIndex = C_TAB_INDEX_MEASURE;   // 測定結果画面
             this.textboxMeasureResult.Text = System.String.Empty;
             this.radioButtonMode31Measure.Checked = this.radioButtonMode31Trim.Checked;
             this.radioButtonModeAceMeasure.Checked = this.radioButtonModeAceTrim.Checked;
@@ -354,7 +354,7 @@ namespace TaltaNex
             this.graphControl.DrawGridArea.scaleH = 255f;
             this.graphControl.DrawGridArea.scaleW = (float)scaleW;
             this.graphControl.DrawGridArea.IntervalH = (float)interval;
-            this.graphControl.DrawGridArea.IntervalW = 300;
+            this.graphControl.DrawGridArea.IntervalW = Const.INTERVAL_OF_SPATIAL_FREQUENCY_ON_GRAPH;
 
             this.graphControl.DrawGridArea.SpatialFrequencyMaxValue = this.processing.SpatialFrequencyMax;
             this.graphControl.DrawGridArea.SpatialFrequencyMinValue = this.processing.SpatialFrequencyMin;

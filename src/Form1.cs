@@ -549,8 +549,8 @@ namespace TaltaNex
 			IsBatch = batch;
 			IsVisibleChartContrast = chartContrast;
 			grpChart.Visible = chartContrast;
-			paramText = new TextBox[23];
-			calcParam = new double[23];
+			paramText = new TextBox[PARAM_COUNTS];
+			calcParam = new double[PARAM_COUNTS];
 			paramText[0] = txtRrate;
 			paramText[1] = txtGrate;
 			paramText[2] = txtBrate;
