@@ -181,9 +181,9 @@ namespace TaltaNex
 
                 using (writer)
                 {
-                    foreach (string outputWriteFString in InfoStrings)
+                    foreach (string infoString in InfoStrings)
                     {
-                        writer.WriteLine(outputWriteFString);
+                        writer.WriteLine(infoString);
                     }
 
                     for (int i = 0; i < targetFiles.Count; i++)
@@ -319,13 +319,13 @@ namespace TaltaNex
         /// <summary>
         /// 計算パラメータをCSVファイルから読込
         /// </summary>
-        private void SettingLoad(bool sw)
+        private void SettingLoad(bool isStartup)
         {
             string path = System.Environment.CurrentDirectory;
 
             if (File.Exists(path + SETTING_FNAME) == false)
             {
-                if (sw == true)
+                if (isStartup == true)
                 {
                     this.SetDafaultParam();
                 }

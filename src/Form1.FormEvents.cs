@@ -73,59 +73,59 @@ namespace TaltaNex
 				PointF[] pts = processing.GetOtherDiagonalPoints(processing.MouseDownPoint, processing.MouseUpPoint);
 				
 				{
-					PointF[] yingiChiki = {processing.MouseDownPoint, processing.MouseUpPoint, pts[0], pts[1]};
+					PointF[] corners = {processing.MouseDownPoint, processing.MouseUpPoint, pts[0], pts[1]};
 					
 					// yの最小値を持つ座標を求める
-					float yMin = yingiChiki[0].Y;
+					float yMin = corners[0].Y;
 					
 					// xの最小値を持つ座標を求める。
-					float xMin = yingiChiki[0].X;
+					float xMin = corners[0].X;
 					
 					// xの最大値を持つ座標を求める。
-					float xMax = yingiChiki[0].X;
+					float xMax = corners[0].X;
 					
 					// 配列の大きさ分for文
-					int yPoint = 0;
-					for(int point = 0; point < yingiChiki.Count(); point++ )
+					int topIndex = 0;
+					for(int point = 0; point < corners.Count(); point++ )
 					{
 						// もしyingiChikiの[Point]が取得したyの最小値より小さかったら
-						if(yMin > yingiChiki[point].Y)
+						if(yMin > corners[point].Y)
 						{
 							// yの最小値を持つ座標を求める
-							yMin = yingiChiki[point].Y;
+							yMin = corners[point].Y;
 							
 							// あとで使うため宣言
-							yPoint = point;
+							topIndex = point;
 						}
 						
 						// xの最小値を持つ座標を求める
-						if(xMin > yingiChiki[point].X)
+						if(xMin > corners[point].X)
 						{
-							xMin = yingiChiki[point].X;
+							xMin = corners[point].X;
 						}
 						
 						// xの最大値を持つ座標を求める
-						if(xMax < yingiChiki[point].X)
+						if(xMax < corners[point].X)
 						{
-							xMax = yingiChiki[point].X;
+							xMax = corners[point].X;
 						}
 					}
 					
 					// これで座標が何番目かが分かる
 					
 					// (2)　配列から取り出す
-					Point temp = new Point((int)yingiChiki[yPoint].X, (int)yingiChiki[yPoint].Y);
+					Point topCorner = new Point((int)corners[topIndex].X, (int)corners[topIndex].Y);
 
-					Point temp2 = new Point((int)xMin, (int)yingiChiki[yPoint].Y);
-					Point temp3 = new Point((int)xMax, (int)yingiChiki[yPoint].Y);
+					Point leftEnd = new Point((int)xMin, (int)corners[topIndex].Y);
+					Point rightEnd = new Point((int)xMax, (int)corners[topIndex].Y);
 					
 					// (3)　幅とか取得
-					int width1 = temp.X - temp2.X;
-					int width2 = temp3.X - temp.X;
+					int width1 = topCorner.X - leftEnd.X;
+					int width2 = rightEnd.X - topCorner.X;
 					
 					// (4)　うまいこと書くことができていなかったx,yのテキストボックスの上に表示する
-					txtTrimPointX.Value = temp.X;
-					txtTrimPointY.Value = temp.Y;
+					txtTrimPointX.Value = topCorner.X;
+					txtTrimPointY.Value = topCorner.Y;
 					txtTrimWidth.Value = width1;
 					txtTrimHeight.Value = width2;
 				}
@@ -153,27 +153,27 @@ namespace TaltaNex
 				// ■切抜き領域の情報をメインウィンドウの方に入れてみる
 				// xの座標の左側。ｘが小さいほうの座標。それをtxtTrimPointXにぶち込むコード。
 				// 一番近い左上の画像上の座標はなんですか？
-				decimal xTyokugo = processing.MouseDownPoint.X >= processing.MouseUpPoint.X ? processing.MouseUpPoint.X : processing.MouseDownPoint.X;
-				if(xTyokugo < txtTrimPointX.Minimum)
+				decimal trimLeft = processing.MouseDownPoint.X >= processing.MouseUpPoint.X ? processing.MouseUpPoint.X : processing.MouseDownPoint.X;
+				if(trimLeft < txtTrimPointX.Minimum)
 				{
-					xTyokugo = txtTrimPointX.Minimum;
+					trimLeft = txtTrimPointX.Minimum;
 				}
-				else if(xTyokugo > txtTrimPointX.Maximum)
+				else if(trimLeft > txtTrimPointX.Maximum)
 				{
-					xTyokugo = txtTrimPointX.Maximum;
+					trimLeft = txtTrimPointX.Maximum;
 				}
-				txtTrimPointX.Value = xTyokugo;
+				txtTrimPointX.Value = trimLeft;
 
-				decimal yTyokugo = processing.MouseDownPoint.Y >= processing.MouseUpPoint.Y ? processing.MouseUpPoint.Y : processing.MouseDownPoint.Y;
-				if(yTyokugo < txtTrimPointY.Minimum)
+				decimal trimTop = processing.MouseDownPoint.Y >= processing.MouseUpPoint.Y ? processing.MouseUpPoint.Y : processing.MouseDownPoint.Y;
+				if(trimTop < txtTrimPointY.Minimum)
 				{
-					yTyokugo = txtTrimPointY.Minimum;
+					trimTop = txtTrimPointY.Minimum;
 				}
-				else if(yTyokugo > txtTrimPointY.Maximum)
+				else if(trimTop > txtTrimPointY.Maximum)
 				{
-					yTyokugo = txtTrimPointY.Maximum;
+					trimTop = txtTrimPointY.Maximum;
 				}
-				txtTrimPointY.Value = yTyokugo;
+				txtTrimPointY.Value = trimTop;
 				
 				// ■幅と高さ。それをtxtTrimHeightとtxtTrimWidthにぶち込むコード。
 				txtTrimWidth.Value = processing.TrimAreaWidth;

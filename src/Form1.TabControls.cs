@@ -178,13 +178,13 @@ namespace TaltaNex
 
             Console.WriteLine(string.Format("changed value[{0}]!!!", ((NumericUpDown)sender).Name));
             
-            Point pt1 = new Point(((int)txtTrimPointX.Value - this._CroppedRectOnImage_bk.X), ((int)txtTrimPointY.Value - this._CroppedRectOnImage_bk.Y));
-            Size sz1;
-            sz1 = new Size((int)(this.cmbAnalyzeDirection.SelectedIndex == 1 ? this.txtTrimWidth.Value : this.txtTrimWidth.Value - this._CroppedRectOnImage_bk.Width), (int)(this.cmbAnalyzeDirection.SelectedIndex == 1 ? this.txtTrimHeight.Value : this.txtTrimHeight.Value - this._CroppedRectOnImage_bk.Height));
+            Point location = new Point(((int)txtTrimPointX.Value - this._CroppedRectOnImage_bk.X), ((int)txtTrimPointY.Value - this._CroppedRectOnImage_bk.Y));
+            Size size;
+            size = new Size((int)(this.cmbAnalyzeDirection.SelectedIndex == 1 ? this.txtTrimWidth.Value : this.txtTrimWidth.Value - this._CroppedRectOnImage_bk.Width), (int)(this.cmbAnalyzeDirection.SelectedIndex == 1 ? this.txtTrimHeight.Value : this.txtTrimHeight.Value - this._CroppedRectOnImage_bk.Height));
             if((NumericUpDown)sender != this.txtTrimWidth && (NumericUpDown)sender != this.txtTrimHeight) {
-                sz1 = new Size(0, 0);
+                size = new Size(0, 0);
             }
-            processing.updateCroppedRect((AnalyzeDirection)this.cmbAnalyzeDirection.SelectedIndex, pt1, sz1);
+            processing.updateCroppedRect((AnalyzeDirection)this.cmbAnalyzeDirection.SelectedIndex, location, size);
             RedrawTrimRect();
         }
         
@@ -247,41 +247,41 @@ namespace TaltaNex
             //Watchに表示されている領域の解像力やコントラストを測定する
             processing.MeasureResolution(this.calcParam, false);
 
-            string Value = string.Empty;
-            string ValueY;
+            string measureMessage = string.Empty;
+            string resultText;
 
             switch (processing.MeasureResult) {
                 case 0:
-                    Value = Properties.Resources.MeasureOkMessage;
+                    measureMessage = Properties.Resources.MeasureOkMessage;
                     break;
                 case -1:
-                    Value = Properties.Resources.MeasureErrorMessage1;
+                    measureMessage = Properties.Resources.MeasureErrorMessage1;
                     break;
                 case -2:
-                    Value = Properties.Resources.MeasureErrorMessage2;
+                    measureMessage = Properties.Resources.MeasureErrorMessage2;
                     break;
                 case -3:
-                    Value = Properties.Resources.MeasureErrorMessage3;
+                    measureMessage = Properties.Resources.MeasureErrorMessage3;
                     break;
                 case -4:
-                    Value = Properties.Resources.MeasureErrorMessage4;
+                    measureMessage = Properties.Resources.MeasureErrorMessage4;
                     break;
                 case -5:
-                    Value = Properties.Resources.MeasureErrorMessage5;
+                    measureMessage = Properties.Resources.MeasureErrorMessage5;
                     break;
                 case -6:
-                    Value = Properties.Resources.MeasureErrorMessage6;
+                    measureMessage = Properties.Resources.MeasureErrorMessage6;
                     break;
                 case -7:
-                    Value = Properties.Resources.MeasureErrorMessage7;
+                    measureMessage = Properties.Resources.MeasureErrorMessage7;
                     break;
                 default:
-                    Value = Properties.Resources.MeasureErrorMessage99;
+                    measureMessage = Properties.Resources.MeasureErrorMessage99;
                     break;
             }
 
-            ValueY = Value.Replace("[N]", processing.LimitingResolution.ToString());
-            this.textboxMeasureResult.Text = ValueY;
+            resultText = measureMessage.Replace("[N]", processing.LimitingResolution.ToString());
+            this.textboxMeasureResult.Text = resultText;
             if(processing.MeasureResult == 0) {
                 this.textboxMeasureResult.Font = new Font(this.textboxMeasureResult.Font.FontFamily, 22);
                 this.textboxMeasureResult.TextAlign = HorizontalAlignment.Center;
@@ -342,12 +342,12 @@ namespace TaltaNex
             this.pctCroppedPicture.Location = new Point(0, this.graphControl.DrawGridArea.Top);
             this.graphControl.DrawGridArea.Left = 40;
             this.graphControl.DrawGridArea.LimitingResolution = processing.LimitingResolution;
-            double temp = processing.SpatialFrequencyMax - processing.SpatialFrequencyMin;
+            double frequencyRange = processing.SpatialFrequencyMax - processing.SpatialFrequencyMin;
             double scaleW = 0;
             if(this.graphControl.Direction == GraphControl.GraphDirection.Horizontal) {
-                scaleW = (this.splitContainer.Panel2.Width * 0.8) / temp;
+                scaleW = (this.splitContainer.Panel2.Width * 0.8) / frequencyRange;
             } else {
-                scaleW = (processing.WedgeEndPosition - processing.WedgeStartPosition) / temp;
+                scaleW = (processing.WedgeEndPosition - processing.WedgeStartPosition) / frequencyRange;
                 this.graphControl.DrawGridArea.Top = processing.WedgeStartPosition + C_SCROLL_DELTA;
             }
 
@@ -361,12 +361,12 @@ namespace TaltaNex
 
             if(this.graphControl.Direction == GraphControl.GraphDirection.Horizontal) {
                 this.graphControl.Direction = GraphControl.GraphDirection.Horizontal;
-                this.graphControl.DrawGridArea.Width = (int)(temp * this.graphControl.DrawGridArea.scaleW);
+                this.graphControl.DrawGridArea.Width = (int)(frequencyRange * this.graphControl.DrawGridArea.scaleW);
                 this.graphControl.DrawGridArea.Height = (int)(this.processing.ContrastMax * 1.1 * this.graphControl.DrawGridArea.scaleH);
             } else {
                 this.graphControl.Direction = GraphControl.GraphDirection.Vertical;
                 this.graphControl.DrawGridArea.Width = (int)(this.processing.ContrastMax * 1.1 * this.graphControl.DrawGridArea.scaleH);
-                this.graphControl.DrawGridArea.Height = (int)(temp * this.graphControl.DrawGridArea.scaleW);
+                this.graphControl.DrawGridArea.Height = (int)(frequencyRange * this.graphControl.DrawGridArea.scaleW);
             }
 
             this.graphControl.Height = (int)(this.graphControl.DrawGridArea.Top + this.graphControl.DrawGridArea.Height * 1.2);
@@ -472,9 +472,9 @@ namespace TaltaNex
 
         private void buttonMeasureResultCopy_Click(object sender, System.EventArgs e)
         {
-            string[] str = new string[] { Properties.Resources.MeasureResultTitle, "Mode", Properties.Resources.WedgeTypeTitle, Properties.Resources.DirectionTitle, Properties.Resources.PictHeightTitle.Replace(Environment.NewLine, ""), Properties.Resources.FileNameTitle, Properties.Resources.TrimAreaTitle + "X", Properties.Resources.TrimAreaTitle + "Y", Properties.Resources.TrimAreaTitle + "W", Properties.Resources.TrimAreaTitle + "H" };
-            string Tmp1 = string.Join(",", str);
-            string[] strvals = new string[] { 
+            string[] titles = new string[] { Properties.Resources.MeasureResultTitle, "Mode", Properties.Resources.WedgeTypeTitle, Properties.Resources.DirectionTitle, Properties.Resources.PictHeightTitle.Replace(Environment.NewLine, ""), Properties.Resources.FileNameTitle, Properties.Resources.TrimAreaTitle + "X", Properties.Resources.TrimAreaTitle + "Y", Properties.Resources.TrimAreaTitle + "W", Properties.Resources.TrimAreaTitle + "H" };
+            string titleLine = string.Join(",", titles);
+            string[] values = new string[] { 
                 (this.textboxMeasureResult.Text.Equals("") ? "No data" : this.textboxMeasureResult.Text),
                 (this.radioButtonMode31Measure.Checked ? this.radioButtonMode31Measure.Text : this.radioButtonModeAceMeasure.Text),
                 (this.cmbMeasureArrowType.Text.Equals("") ? "No data" : this.cmbMeasureArrowType.Text),
@@ -486,17 +486,17 @@ namespace TaltaNex
                 processing.TrimW.ToString(),
                 processing.TrimH.ToString()
             };
-            string Tmp2 = string.Join(",", strvals);
+            string valueLine = string.Join(",", values);
   
-            Clipboard.SetDataObject(Tmp1 + "\r\n" + Tmp2, true);
+            Clipboard.SetDataObject(titleLine + "\r\n" + valueLine, true);
             try
             {
                 const bool append = false;
                 //ファイル書き出し
                 using (System.IO.StreamWriter sw = new System.IO.StreamWriter(@"result.csv", append, Encoding.GetEncoding(932)))
                 {
-                    sw.WriteLine(Tmp1);
-                    sw.WriteLine(Tmp2);
+                    sw.WriteLine(titleLine);
+                    sw.WriteLine(valueLine);
                 }
             }
             catch (Exception ex)

@@ -475,7 +475,7 @@ namespace TaltaNex
 
 		private CheckBox chkGraphDirection;
 
-		public Form1(bool sw, bool batch, bool chartContrast)
+		public Form1(bool setting, bool batch, bool chartContrast)
 		{
 			processing = TaltaNexProcess.Instance();
 			InitializeComponent();
@@ -545,7 +545,7 @@ namespace TaltaNex
 			processing.UpdateImageRectangle(GetImageRectangle());
 			textboxMeasureResult.TextAlign = HorizontalAlignment.Center;
 			_CroppedPictureViewSize = ViewSize.VIEW_SIZE_ACTUAL;
-			IsSetting = sw;
+			IsSetting = setting;
 			IsBatch = batch;
 			IsVisibleChartContrast = chartContrast;
 			grpChart.Visible = chartContrast;
@@ -744,19 +744,19 @@ namespace TaltaNex
 			processing.UpdateImageRectangle(GetImageRectangle());
 			processing.ZoomRectangle = new Rectangle(0, 0, processing.OriginalImage.Width, processing.OriginalImage.Height);
 			processing.ZoomRatio = 1.0;
-			int num = (int)Math.Round((double)processing.OriginalImage.Width * processing.ZoomRatio);
-			int num2 = (int)Math.Round((double)processing.OriginalImage.Height * processing.ZoomRatio);
-			int num3 = 0;
-			int num4 = 0;
-			if (pctTargetPicture.Width - num > 0)
+			int imageWidth = (int)Math.Round((double)processing.OriginalImage.Width * processing.ZoomRatio);
+			int imageHeight = (int)Math.Round((double)processing.OriginalImage.Height * processing.ZoomRatio);
+			int offsetX = 0;
+			int offsetY = 0;
+			if (pctTargetPicture.Width - imageWidth > 0)
 			{
-				num3 = pctTargetPicture.Width - num >> 1;
+				offsetX = pctTargetPicture.Width - imageWidth >> 1;
 			}
-			if (pctTargetPicture.Height - num2 > 0)
+			if (pctTargetPicture.Height - imageHeight > 0)
 			{
-				num4 = pctTargetPicture.Height - num2 >> 1;
+				offsetY = pctTargetPicture.Height - imageHeight >> 1;
 			}
-			processing.ZoomRectangle = new Rectangle(num3, num4, num, num2);
+			processing.ZoomRectangle = new Rectangle(offsetX, offsetY, imageWidth, imageHeight);
 			pctTargetPicture.Invalidate();
 			ResetTrimRect();
 			txtTrimPointX.Maximum = processing.OriginalImage.Width;
@@ -770,11 +770,11 @@ namespace TaltaNex
 
 		private double GetAffineRateZoom()
 		{
-			Size size = processing.OriginalImage.Size;
-			Size size2 = pctTargetPicture.Size;
-			double num = (double)size2.Width / (double)size.Width;
-			double num2 = (double)size2.Height / (double)size.Height;
-			return (!(num < num2)) ? num2 : num;
+			Size imageSize = processing.OriginalImage.Size;
+			Size pictureSize = pctTargetPicture.Size;
+			double widthRate = (double)pictureSize.Width / (double)imageSize.Width;
+			double heightRate = (double)pictureSize.Height / (double)imageSize.Height;
+			return (!(widthRate < heightRate)) ? heightRate : widthRate;
 		}
 
 		private void ReadCroppedPicture(string fname)

@@ -14,7 +14,7 @@ namespace TaltaNex
         [STAThread]
         static void Main(string[] args)
         {
-            bool sw = false;
+            bool setting = false;
             bool batch = false;
             bool chartContrast = false;
             foreach (string arg in args)
@@ -22,7 +22,7 @@ namespace TaltaNex
                 switch (arg.ToLower())
                 {
                     case "/setting":
-                        sw = true;
+                        setting = true;
                         break;
                     case "/batch":
                         batch = true;
@@ -35,7 +35,7 @@ namespace TaltaNex
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new Form1(sw, batch, chartContrast));
+            Application.Run(new Form1(setting, batch, chartContrast));
         }
     }
 }

@@ -506,28 +506,28 @@ namespace TaltaNex
 
             int wedgeStartPosition = -1;
             int wedgeEndPosition = -1;
-            int limitingResResPosition = -1;
-            int limitingResResvalue = -1;
+            int limitingResolutionPosition = -1;
+            int limitingResolution = -1;
 
 
-            IntPtr tmpBytesPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(byte)) * trimRBytes.Length);
-            Marshal.Copy(trimRBytes, 0, tmpBytesPtr, trimRBytes.Length);
+            IntPtr trimRBytesPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(byte)) * trimRBytes.Length);
+            Marshal.Copy(trimRBytes, 0, trimRBytesPtr, trimRBytes.Length);
 
-            IntPtr tmpBytesPtr2 = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(byte)) * trimGBytes.Length);
-            Marshal.Copy(trimGBytes, 0, tmpBytesPtr2, trimGBytes.Length);
+            IntPtr trimGBytesPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(byte)) * trimGBytes.Length);
+            Marshal.Copy(trimGBytes, 0, trimGBytesPtr, trimGBytes.Length);
 
-            IntPtr tmpBytesPtr3 = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(byte)) * trimBBytes.Length);
-            Marshal.Copy(trimBBytes, 0, tmpBytesPtr3, trimBBytes.Length);
+            IntPtr trimBBytesPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(byte)) * trimBBytes.Length);
+            Marshal.Copy(trimBBytes, 0, trimBBytesPtr, trimBBytes.Length);
 
-            IntPtr tmpParamPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(double)) * param.Length);
-            Marshal.Copy(param, 0, tmpParamPtr, param.Length);
+            IntPtr paramPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(double)) * param.Length);
+            Marshal.Copy(param, 0, paramPtr, param.Length);
 
-            _MeasureResult = MeasureResolution(tmpBytesPtr, tmpBytesPtr2, tmpBytesPtr3, tmpParamPtr, (int)_MeasureMode,(int)_AnalyzeDirection,wedgeType, _OriginalImageHeight,width, height, ref wedgeStartPosition, ref wedgeEndPosition, ref limitingResResPosition, ref limitingResResvalue);			//解析情報を取得する	// ここで渡した画像情報を使って解析を行ってくれる
+            _MeasureResult = MeasureResolution(trimRBytesPtr, trimGBytesPtr, trimBBytesPtr, paramPtr, (int)_MeasureMode,(int)_AnalyzeDirection,wedgeType, _OriginalImageHeight,width, height, ref wedgeStartPosition, ref wedgeEndPosition, ref limitingResolutionPosition, ref limitingResolution);			//解析情報を取得する	// ここで渡した画像情報を使って解析を行ってくれる
 
-            Marshal.FreeCoTaskMem(tmpBytesPtr);
-            Marshal.FreeCoTaskMem(tmpBytesPtr2);
-            Marshal.FreeCoTaskMem(tmpBytesPtr3);
-            Marshal.FreeCoTaskMem(tmpParamPtr);
+            Marshal.FreeCoTaskMem(trimRBytesPtr);
+            Marshal.FreeCoTaskMem(trimGBytesPtr);
+            Marshal.FreeCoTaskMem(trimBBytesPtr);
+            Marshal.FreeCoTaskMem(paramPtr);
 
             trimRBytes = null;
             trimGBytes = null;
@@ -535,18 +535,18 @@ namespace TaltaNex
 
 
             double[] AbsoluteContrast = new double[height];
-            IntPtr tmpRContrastBytesPtr = IntPtr.Zero;
-            tmpRContrastBytesPtr = Marshal.AllocCoTaskMem(height * sizeof(double));
+            IntPtr absoluteContrastPtr = IntPtr.Zero;
+            absoluteContrastPtr = Marshal.AllocCoTaskMem(height * sizeof(double));
             double[] RelativeContrast = new double[height];
-            IntPtr tmpGContrastBytesPtr = IntPtr.Zero;
-            tmpGContrastBytesPtr = Marshal.AllocCoTaskMem(height * sizeof(double));
+            IntPtr relativeContrastPtr = IntPtr.Zero;
+            relativeContrastPtr = Marshal.AllocCoTaskMem(height * sizeof(double));
             int[] SpatialFrequency = new int[height];
-            IntPtr tmpBContrastBytesPtr = IntPtr.Zero;
-            tmpBContrastBytesPtr = Marshal.AllocCoTaskMem(height * sizeof(int));
-            GetContrast(tmpRContrastBytesPtr, tmpGContrastBytesPtr,tmpBContrastBytesPtr, height);
-            Marshal.Copy(tmpRContrastBytesPtr, AbsoluteContrast, 0, height);
-            Marshal.Copy(tmpGContrastBytesPtr, RelativeContrast, 0, height);
-            Marshal.Copy(tmpBContrastBytesPtr, SpatialFrequency, 0, height);
+            IntPtr spatialFrequencyPtr = IntPtr.Zero;
+            spatialFrequencyPtr = Marshal.AllocCoTaskMem(height * sizeof(int));
+            GetContrast(absoluteContrastPtr, relativeContrastPtr,spatialFrequencyPtr, height);
+            Marshal.Copy(absoluteContrastPtr, AbsoluteContrast, 0, height);
+            Marshal.Copy(relativeContrastPtr, RelativeContrast, 0, height);
+            Marshal.Copy(spatialFrequencyPtr, SpatialFrequency, 0, height);
 
             _ContrastMax =  AbsoluteContrast.Max();
             if( AbsoluteContrast.Max() < RelativeContrast.Max())
@@ -555,20 +555,20 @@ namespace TaltaNex
             }
             int min = int.MaxValue;
             int max = int.MinValue;
-            for(int idx2=0; idx2<AbsoluteContrast.Length; idx2++)
+            for(int idx=0; idx<AbsoluteContrast.Length; idx++)
             {
-                System.Console.WriteLine("{0} {1}",idx2,AbsoluteContrast[idx2]);
-                    if(AbsoluteContrast[idx2]<=-1)
+                System.Console.WriteLine("{0} {1}",idx,AbsoluteContrast[idx]);
+                    if(AbsoluteContrast[idx]<=-1)
                 { 
                     continue; 
                 }
-                if (min > SpatialFrequency[idx2])
+                if (min > SpatialFrequency[idx])
                 {
-                    min = SpatialFrequency[idx2];
+                    min = SpatialFrequency[idx];
                 }
-                if (max < SpatialFrequency[idx2])
+                if (max < SpatialFrequency[idx])
                 {
-                    max = SpatialFrequency[idx2];
+                    max = SpatialFrequency[idx];
                 }
             }
             
@@ -577,14 +577,14 @@ namespace TaltaNex
 
             CreateSeriesForContrastChart(AbsoluteContrast, RelativeContrast, SpatialFrequency);
 
-            Marshal.FreeCoTaskMem(tmpRContrastBytesPtr);
-            Marshal.FreeCoTaskMem(tmpGContrastBytesPtr);
-            Marshal.FreeCoTaskMem(tmpBContrastBytesPtr);
+            Marshal.FreeCoTaskMem(absoluteContrastPtr);
+            Marshal.FreeCoTaskMem(relativeContrastPtr);
+            Marshal.FreeCoTaskMem(spatialFrequencyPtr);
 
             _WedgeStartPosition = wedgeStartPosition;
             _WedgeEndPosition = wedgeEndPosition;
-            _LimitingResolutionPosition = limitingResResPosition;
-            _LimitingResolution = limitingResResvalue; 
+            _LimitingResolutionPosition = limitingResolutionPosition;
+            _LimitingResolution = limitingResolution; 
 
 
 
