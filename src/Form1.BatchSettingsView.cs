@@ -458,8 +458,7 @@ namespace TaltaNex
 
             Console.WriteLine("imageWidth = {0} , imageHeight = {1}, X = {2}, Y = {3}", imageWidth, imageHeight, moveX, moveY);
 
-            Rectangle rect = new Rectangle(moveX, moveY, nextWidth, nextHeight);
-            this.processing.ZoomRectangle = rect;
+            this.processing.ZoomRectangle = new Rectangle(moveX, moveY, nextWidth, nextHeight);
 
             // 画像サイズが調整されたので、移動用のスクロールバーを調整(つまり移動可能幅を再計算し、初期位置を(0,0)にする)
             this.AdjustTrimScrollBar();
@@ -595,8 +594,8 @@ namespace TaltaNex
 
             // 拡大率
             this.processing.ZoomRatio = 1.0;
-            int imageWidth = (int)this.processing.OriginalImage.Width;
-            int imageHeight = (int)this.processing.OriginalImage.Height;
+            int imageWidth = this.processing.OriginalImage.Width;
+            int imageHeight = this.processing.OriginalImage.Height;
             // 計算した位置にスクロールバーを設定
             this.AdjustImageViewArea(barPositionX, barPositionY, imageWidth, imageHeight);
             this.RedrawTrimRect();

@@ -195,9 +195,7 @@ namespace TaltaNex
 		private Rectangle GetImageRectangle()
 		{
 			PropertyInfo pi = pctTargetPicture.GetType().GetProperty("ImageRectangle", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-			Rectangle r = (pi != null) ? (Rectangle)pi.GetValue(pctTargetPicture, null) : pctTargetPicture.ClientRectangle;
-			
-			return r;
+			return (pi != null) ? (Rectangle)pi.GetValue(pctTargetPicture, null) : pctTargetPicture.ClientRectangle;
 		}
 
 		private void UpdateToolStripStatusLabelImageInfo()
@@ -624,7 +622,6 @@ namespace TaltaNex
 					{
 						// 測定矢印モードのドロップダウンを有効化
 						this.cmbMeasureArrowType.Enabled = true;
-						this.cmbMeasureArrowType.Enabled = true;
 					}
 					else
 					{
@@ -818,12 +815,9 @@ namespace TaltaNex
 				int moveAmountY = processing.ZoomRectangle.Location.Y +
 					(int)(e.Y - _MovingPoint.Y);
 
-				int x = moveAmountX;
-				int y = moveAmountY;
-				
 				AdjustImageViewArea(
-					x,
-					y,
+					moveAmountX,
+					moveAmountY,
 					processing.ZoomRectangle.Width,
 					processing.ZoomRectangle.Height);
 			}
@@ -965,7 +959,7 @@ namespace TaltaNex
 		private Point GetPreferredPointOnDisplay(Point srcPoint)
 		{
 			int x, y;
-			Point imgPt = processing.ConvertDisplayPointToImagePoint(new Point(srcPoint.X, srcPoint.Y));
+			Point imgPt = processing.ConvertDisplayPointToImagePoint(srcPoint);
 			Point imgSize = processing.ConvertImagePointToDisplayPoint(
 				new Point(processing.OriginalImage.Width - 1, processing.OriginalImage.Height - 1));
 			

@@ -179,9 +179,8 @@ namespace TaltaNex
             Console.WriteLine(string.Format("changed value[{0}]!!!", ((NumericUpDown)sender).Name));
             
             Point location = new Point(((int)txtTrimPointX.Value - this._CroppedRectOnImage_bk.X), ((int)txtTrimPointY.Value - this._CroppedRectOnImage_bk.Y));
-            Size size;
-            size = new Size((int)(this.cmbAnalyzeDirection.SelectedIndex == 1 ? this.txtTrimWidth.Value : this.txtTrimWidth.Value - this._CroppedRectOnImage_bk.Width), (int)(this.cmbAnalyzeDirection.SelectedIndex == 1 ? this.txtTrimHeight.Value : this.txtTrimHeight.Value - this._CroppedRectOnImage_bk.Height));
-            if((NumericUpDown)sender != this.txtTrimWidth && (NumericUpDown)sender != this.txtTrimHeight) {
+            Size size = new Size((int)(this.cmbAnalyzeDirection.SelectedIndex == 1 ? this.txtTrimWidth.Value : this.txtTrimWidth.Value - this._CroppedRectOnImage_bk.Width), (int)(this.cmbAnalyzeDirection.SelectedIndex == 1 ? this.txtTrimHeight.Value : this.txtTrimHeight.Value - this._CroppedRectOnImage_bk.Height));
+            if(sender != this.txtTrimWidth && sender != this.txtTrimHeight) {
                 size = new Size(0, 0);
             }
             processing.updateCroppedRect((AnalyzeDirection)this.cmbAnalyzeDirection.SelectedIndex, location, size);
@@ -248,7 +247,6 @@ namespace TaltaNex
             processing.MeasureResolution(this.calcParam, false);
 
             string measureMessage = string.Empty;
-            string resultText;
 
             switch (processing.MeasureResult) {
                 case 0:
@@ -280,8 +278,7 @@ namespace TaltaNex
                     break;
             }
 
-            resultText = measureMessage.Replace("[N]", processing.LimitingResolution.ToString());
-            this.textboxMeasureResult.Text = resultText;
+            this.textboxMeasureResult.Text = measureMessage.Replace("[N]", processing.LimitingResolution.ToString());
             if(processing.MeasureResult == 0) {
                 this.textboxMeasureResult.Font = new Font(this.textboxMeasureResult.Font.FontFamily, 22);
                 this.textboxMeasureResult.TextAlign = HorizontalAlignment.Center;
@@ -445,8 +442,7 @@ namespace TaltaNex
         /// </summary>
         private void cmbMeasureArrowType_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            WedgeType lineCount = (WedgeType)this.cmbMeasureArrowType.SelectedIndex;
-            processing.TargetLineCount = lineCount;
+            processing.TargetLineCount = (WedgeType)this.cmbMeasureArrowType.SelectedIndex;
         }
 
         /// <summary>
@@ -454,10 +450,9 @@ namespace TaltaNex
         /// </summary>
         private void cmbMeasureAnalyzeDirection_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            AnalyzeDirection dir = (cmbMeasureAnalyzeDirection.SelectedIndex <= 0)
+            processing.AnalyzeDirection = (cmbMeasureAnalyzeDirection.SelectedIndex <= 0)
                 ? AnalyzeDirection.ANALYZE_DIRECTION_0_DEGREES
                 : AnalyzeDirection.ANALYZE_DIRECTION_45_DEGREES;
-            processing.AnalyzeDirection = dir;
         }
 
         /// <summary>

@@ -480,8 +480,7 @@ namespace TaltaNex
 			processing = TaltaNexProcess.Instance();
 			InitializeComponent();
 			MouseWheel += Form1_MouseWheel;
-			CultureInfo currentCulture = CultureInfo.CurrentCulture;
-			if (currentCulture.Name == "ja-JP")
+			if (CultureInfo.CurrentCulture.Name == "ja-JP")
 			{
 				TaltaNex.Properties.Resources.Culture = new CultureInfo("ja-JP");
 				IsJp = true;
@@ -720,12 +719,12 @@ namespace TaltaNex
 				labelApplicationTitle.Width = panelApplicationTitle.Width;
 				labelApplicationTitle.Top = 0;
 				labelApplicationTitle.Left = (panelApplicationTitle.Width - labelApplicationTitle.Width) / 2;
-				labelApplicationDescription.Top = labelApplicationTitle.Bottom + (int)((double)labelApplicationDescription.Font.Size * 1.0);
+				labelApplicationDescription.Top = labelApplicationTitle.Bottom + (int)(labelApplicationDescription.Font.Size * 1.0);
 				labelApplicationDescription.Left = (panelApplicationTitle.Width - labelApplicationDescription.Width) / 2;
 				labelDevelopedby.Width = panelApplicationTitle.Width;
-				labelDevelopedby.Top = labelApplicationDescription.Bottom + (int)((double)labelDevelopedby.Font.Size * 1.0);
+				labelDevelopedby.Top = labelApplicationDescription.Bottom + (int)(labelDevelopedby.Font.Size * 1.0);
 				labelDevelopedby.Left = (panelApplicationTitle.Width - labelDevelopedby.Width) / 2;
-				linkLabelMinozaURL.Top = labelDevelopedby.Bottom + (int)((double)linkLabelMinozaURL.Font.Size * 1.0);
+				linkLabelMinozaURL.Top = labelDevelopedby.Bottom + (int)(linkLabelMinozaURL.Font.Size * 1.0);
 				linkLabelMinozaURL.Left = (panelApplicationTitle.Width - linkLabelMinozaURL.Width) / 2;
 				pictureBox2.Top = panelApplicationTitle.Height - pictureBox2.Height;
 				pictureBox2.Left = (panelApplicationTitle.Width - pictureBox2.Width) / 2;
@@ -744,8 +743,8 @@ namespace TaltaNex
 			processing.UpdateImageRectangle(GetImageRectangle());
 			processing.ZoomRectangle = new Rectangle(0, 0, processing.OriginalImage.Width, processing.OriginalImage.Height);
 			processing.ZoomRatio = 1.0;
-			int imageWidth = (int)Math.Round((double)processing.OriginalImage.Width * processing.ZoomRatio);
-			int imageHeight = (int)Math.Round((double)processing.OriginalImage.Height * processing.ZoomRatio);
+			int imageWidth = (int)Math.Round(processing.OriginalImage.Width * processing.ZoomRatio);
+			int imageHeight = (int)Math.Round(processing.OriginalImage.Height * processing.ZoomRatio);
 			int offsetX = 0;
 			int offsetY = 0;
 			if (pctTargetPicture.Width - imageWidth > 0)
@@ -770,11 +769,9 @@ namespace TaltaNex
 
 		private double GetAffineRateZoom()
 		{
-			Size imageSize = processing.OriginalImage.Size;
-			Size pictureSize = pctTargetPicture.Size;
-			double widthRate = (double)pictureSize.Width / (double)imageSize.Width;
-			double heightRate = (double)pictureSize.Height / (double)imageSize.Height;
-			return (!(widthRate < heightRate)) ? heightRate : widthRate;
+			double widthRate = (double)pctTargetPicture.Width / processing.OriginalImage.Width;
+			double heightRate = (double)pctTargetPicture.Height / processing.OriginalImage.Height;
+			return (widthRate < heightRate) ? widthRate : heightRate;
 		}
 
 		private void ReadCroppedPicture(string fname)

@@ -535,14 +535,11 @@ namespace TaltaNex
 
 
             double[] AbsoluteContrast = new double[height];
-            IntPtr absoluteContrastPtr = IntPtr.Zero;
-            absoluteContrastPtr = Marshal.AllocCoTaskMem(height * sizeof(double));
+            IntPtr absoluteContrastPtr = Marshal.AllocCoTaskMem(height * sizeof(double));
             double[] RelativeContrast = new double[height];
-            IntPtr relativeContrastPtr = IntPtr.Zero;
-            relativeContrastPtr = Marshal.AllocCoTaskMem(height * sizeof(double));
+            IntPtr relativeContrastPtr = Marshal.AllocCoTaskMem(height * sizeof(double));
             int[] SpatialFrequency = new int[height];
-            IntPtr spatialFrequencyPtr = IntPtr.Zero;
-            spatialFrequencyPtr = Marshal.AllocCoTaskMem(height * sizeof(int));
+            IntPtr spatialFrequencyPtr = Marshal.AllocCoTaskMem(height * sizeof(int));
             GetContrast(absoluteContrastPtr, relativeContrastPtr,spatialFrequencyPtr, height);
             Marshal.Copy(absoluteContrastPtr, AbsoluteContrast, 0, height);
             Marshal.Copy(relativeContrastPtr, RelativeContrast, 0, height);
@@ -602,8 +599,7 @@ namespace TaltaNex
             int ReadSize = MemSize/4;
 
             Histry = new int[ReadSize];
-            IntPtr hstPtr = IntPtr.Zero;
-            hstPtr = Marshal.AllocCoTaskMem(MemSize);
+            IntPtr hstPtr = Marshal.AllocCoTaskMem(MemSize);
             
             GetDetRcrd(hstPtr, RCRD_SIZE, WedgeEndPosition);
             Marshal.Copy(hstPtr, Histry, 0, ReadSize);
@@ -664,7 +660,6 @@ namespace TaltaNex
             using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(_CroppedImageForDisplay))
             {
                 System.Drawing.SolidBrush DetBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(255, 128, 0)); // Orange
-                System.Drawing.Pen DetPen = new System.Drawing.Pen(DetBrush, 1);
                 int wClr = 0;
                 for (int i = Math.Max(_WedgeStartPosition, 0); i < WedgeEndPosition; i++)
                     {
@@ -678,7 +673,6 @@ namespace TaltaNex
                         }
                     }
                 DetBrush.Dispose();
-                DetPen.Dispose();
             }
         }
 
@@ -797,11 +791,11 @@ namespace TaltaNex
                     {
                         if (_ActualMouseStartPoint.Y < _ActualMouseStopPoint.Y)
                         {
-                            refPt = new Point(_ActualMouseStartPoint.X, _ActualMouseStartPoint.Y);
+                            refPt = _ActualMouseStartPoint;
                         }
                         else
                         {
-                            refPt = new Point(_ActualMouseStopPoint.X, _ActualMouseStopPoint.Y);
+                            refPt = _ActualMouseStopPoint;
                         }
                     }
                     _ActualMouseStartPoint = new Point(refPt.X - _size.Width, refPt.Y + _size.Width);
@@ -816,12 +810,11 @@ namespace TaltaNex
 
         public PointF[] GetOtherDiagonalPoints(Point startPoint, Point stopPoint)
         {
-            PointF[] other = {
+            return new PointF[] {
                 new PointF((startPoint.X + startPoint.Y + stopPoint.X - stopPoint.Y) / 2.0f,
                            (startPoint.X + startPoint.Y - stopPoint.X + stopPoint.Y) / 2.0f),
                 new PointF((startPoint.X - startPoint.Y + stopPoint.X + stopPoint.Y) / 2.0f,
                            (-startPoint.X + startPoint.Y + stopPoint.X + stopPoint.Y) / 2.0f)};
-            return other;
         }
 
         public void ClearMeasureResult()
