@@ -67,9 +67,9 @@ namespace TaltaNex
 				_Graphics.DrawLine(pen, pt2, pt4);
 				_Graphics.DrawLine(pen, pt3, pt4);
 				
-				#region " ↓3月18日 
+				#region " 切抜き領域の位置と幅をテキストボックスに表示 "
 				
-				// (1)　4つの座標を求めて配列に放り込む
+				// 4つの座標を求めて配列に放り込む
 				PointF[] pts = processing.GetOtherDiagonalPoints(processing.MouseDownPoint, processing.MouseUpPoint);
 				
 				{
@@ -113,17 +113,17 @@ namespace TaltaNex
 					
 					// これで座標が何番目かが分かる
 					
-					// (2)　配列から取り出す
+					// 配列から取り出す
 					Point topCorner = new Point((int)corners[topIndex].X, (int)corners[topIndex].Y);
 
 					Point leftEnd = new Point((int)xMin, (int)corners[topIndex].Y);
 					Point rightEnd = new Point((int)xMax, (int)corners[topIndex].Y);
 					
-					// (3)　幅とか取得
+					// 幅とか取得
 					int width1 = topCorner.X - leftEnd.X;
 					int width2 = rightEnd.X - topCorner.X;
 					
-					// (4)　うまいこと書くことができていなかったx,yのテキストボックスの上に表示する
+					// うまいこと書くことができていなかったx,yのテキストボックスの上に表示する
 					txtTrimPointX.Value = topCorner.X;
 					txtTrimPointY.Value = topCorner.Y;
 					txtTrimWidth.Value = width1;
@@ -595,7 +595,7 @@ namespace TaltaNex
 		}
 #endregion
 
-#region メニューのイベントハンドラa
+#region メニューのイベントハンドラ
 		void ToolStripMenuItemLoadImage_Click(object sender, EventArgs e)
 		{
 			OpenFileDialog ofd = new OpenFileDialog();
