@@ -672,11 +672,11 @@ namespace TaltaNex
 					// ファイル名を控える
 					txtFilename.Text = Path.GetFileName(ofd.FileName);
 
+					tabSelect.SelectedIndex = C_TAB_INDEX_TRIM;
+					
 					ReadPicture(ofd.FileName);
 
 					UpdateToolStripStatusLabelImageInfo();
-					
-					tabSelect.SelectedIndex = C_TAB_INDEX_TRIM;
 				}
 			}
 		}

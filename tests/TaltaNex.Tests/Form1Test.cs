@@ -95,13 +95,17 @@ namespace TaltaNex.Tests
         public void OpenedImageCanBeZoomedAndPanned()
         {
             var form = CreateForm();
-            Get<TabControl>(form, "tabSelect").SelectedIndex = 1;
+            var status = Get<ToolStripStatusLabel>(form, "toolStripStatusLabelImageInfo");
+            // 開始タブのまま「開く」で縦 600 画素以上の画像を開くと、トリミングタブに切り替えて表示する
+            AnswerFile(Save(Wedge(5, 10, 50, 80, 600, 600), "open.bmp"));
+            Call(form, "ToolStripMenuItemLoadImage_Click", null, EventArgs.Empty);
+            Assert.Equal(1, Get<TabControl>(form, "tabSelect").SelectedIndex);
+            Assert.Contains("Image Width : 600  Image Height : 600", status.Text);
             var processing = TaltaNexProcess.Instance();
             // 画像を開く前の「中央に表示」(Ctrl+2) は何もしない
             typeof(TaltaNexProcess).GetField("_OriginalImage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(processing, null);
             Call(form, "Form1_KeyDown", null, new KeyEventArgs(Keys.D2 | Keys.Control));
             Call(form, "ReadPicture", Save(Wedge(5, 10, 50, 80, 1200, 1600), "large.bmp"));
-            var status = Get<ToolStripStatusLabel>(form, "toolStripStatusLabelImageInfo");
             Assert.Contains("Image Width : 1600  Image Height : 1200", status.Text);
             Assert.Contains("Zoom : 100%", status.Text);
             Assert.Equal("1200", Get<TextBox>(form, "txtPictureHeight").Text);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -82,6 +83,33 @@ namespace TaltaNex.Tests
         {
             var answered = new List<Form>();
             var queue = new Queue<DialogResult>(results);
+            WhenModal(form =>
+            {
+                answered.Add(form);
+                form.DialogResult = queue.Dequeue();
+                return queue.Count == 0;
+            });
+            return answered;
+        }
+
+        /// <summary>
+        /// これから開くファイルダイアログ (Mono ではファイル名欄と Open ボタンのあるモーダルなフォーム) で path を開く
+        /// </summary>
+        public static void AnswerFile(string path)
+        {
+            WhenModal(form =>
+            {
+                form.Controls.OfType<ComboBox>().Last(box => box.GetType() == typeof(ComboBox)).Text = path;
+                form.Controls.OfType<Button>().First(button => button.Text == "Open").PerformClick();
+                return true;
+            });
+        }
+
+        /// <summary>
+        /// モーダルなダイアログが開くたびに answer を呼ぶ (answer が true を返したら終える)
+        /// </summary>
+        static void WhenModal(Func<Form, bool> answer)
+        {
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
@@ -89,9 +117,7 @@ namespace TaltaNex.Tests
                 {
                     if (form.Modal && form.Visible)
                     {
-                        answered.Add(form);
-                        form.DialogResult = queue.Dequeue();
-                        if (queue.Count == 0)
+                        if (answer(form))
                         {
                             timer.Dispose();
                         }
@@ -100,7 +126,6 @@ namespace TaltaNex.Tests
                 }
             };
             timer.Start();
-            return answered;
         }
     }
 }
