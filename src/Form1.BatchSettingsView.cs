@@ -336,12 +336,14 @@ namespace TaltaNex
                 return;
             }
             // ファイル名等は共通化する
-            StreamReader sr = new StreamReader(path + SETTING_FNAME, Encoding.GetEncoding("Shift_JIS"));
-            for (int i = 0; i < PARAM_COUNTS; i++)
+            using (StreamReader sr = new StreamReader(path + SETTING_FNAME, Encoding.GetEncoding("Shift_JIS")))
             {
-                this.calcParam[i] = Double.Parse(sr.ReadLine());
+                for (int i = 0; i < PARAM_COUNTS; i++)
+                {
+                    this.calcParam[i] = Double.Parse(sr.ReadLine());
+                }
+                sr.Close();
             }
-            sr.Close();
         }
 
         /// <summary>

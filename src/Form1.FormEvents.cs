@@ -679,6 +679,7 @@ namespace TaltaNex
 					UpdateToolStripStatusLabelImageInfo();
 				}
 			}
+			ofd.Dispose();
 		}
 		
 		void toolStripMenuItemActualSize_Click(object sender, EventArgs e)
@@ -699,6 +700,7 @@ namespace TaltaNex
 		void toolStripMenuItemChart_Click(object sender, EventArgs e) {
 			Form3 form = new Form3();
 			form.ShowDialog(this);
+			form.Dispose();
 		}
 
 #endregion
@@ -716,8 +718,10 @@ namespace TaltaNex
 				UpdateToolStripStatusLabelImageInfo();
 				processing.UpdateImageRectangle(GetImageRectangle());
 
+				if(_Graphics != null){ _Graphics.Dispose(); }
 				_Graphics = pctTargetPicture.CreateGraphics();
 				PaintTrimRect();
+				_Graphics.Dispose();
 				_Graphics = null;
 				
 				toolStripMenuItemFileTitle.Enabled = true;
@@ -803,6 +807,7 @@ namespace TaltaNex
 			IsDrag = true;
 			_MouseDownPointOnDisplay = new Point(e.X, e.Y);
 			
+			if(_Graphics != null){ _Graphics.Dispose(); }
 			_Graphics = pctTargetPicture.CreateGraphics();
 		}
 		
@@ -867,17 +872,11 @@ namespace TaltaNex
 			
 			if(cmbAnalyzeDirection.SelectedIndex == 1)
 			{
-				using(Cursor cursor = new Cursor(Resources._45Cross.Handle))
-				{
-					pctTargetPicture.Cursor = cursor;
-				}
+				pctTargetPicture.Cursor = new Cursor(Resources._45Cross.Handle);
 			}
 			else
 			{
-				using(Cursor cursor = new Cursor(Resources.HVCross.Handle))
-				{
-					pctTargetPicture.Cursor = cursor;
-				}
+				pctTargetPicture.Cursor = new Cursor(Resources.HVCross.Handle);
 			}
 			UpdateToolStripStatusLabelImageInfo();
 

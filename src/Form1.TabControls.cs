@@ -279,6 +279,7 @@ namespace TaltaNex
             }
 
             this.textboxMeasureResult.Text = measureMessage.Replace("[N]", processing.LimitingResolution.ToString());
+            Font previousFont = this.textboxMeasureResult.Font;
             if(processing.MeasureResult == 0) {
                 this.textboxMeasureResult.Font = new Font(this.textboxMeasureResult.Font.FontFamily, 22);
                 this.textboxMeasureResult.TextAlign = HorizontalAlignment.Center;
@@ -286,6 +287,7 @@ namespace TaltaNex
                 this.textboxMeasureResult.Font = new Font(this.textboxMeasureResult.Font.FontFamily, 14);
                 this.textboxMeasureResult.TextAlign = HorizontalAlignment.Left;
             }
+            previousFont.Dispose();
 
             this.pctCroppedPicture.Refresh();
 

@@ -317,6 +317,7 @@ namespace TaltaNex
             {
                 return false;
             }
+            Bitmap previousImage = _OriginalImage;
             try
             {
                 _OriginalImage = (Bitmap)Bitmap.FromFile(imagePath);
@@ -324,6 +325,10 @@ namespace TaltaNex
             catch (Exception)
             {
                 return false;
+            }
+            if (previousImage != null)
+            {
+                previousImage.Dispose();
             }
             if (_OriginalImage == null)
             {
@@ -442,6 +447,7 @@ namespace TaltaNex
             {
                 return false;
             }
+            Bitmap previousImage = _CroppedImage;
             try
             {
                 _CroppedImage = (Bitmap)Bitmap.FromFile(imagePath);
@@ -449,6 +455,10 @@ namespace TaltaNex
             catch (Exception)
             {
                 return false;
+            }
+            if (previousImage != null)
+            {
+                previousImage.Dispose();
             }
             if (_CroppedImage == null)
             {
@@ -840,6 +850,10 @@ namespace TaltaNex
             int croppedWidth = ((trimAreaRect.Width <= trimAreaRect.Height) ? trimAreaRect.Width : trimAreaRect.Height);
             int croppedHeight = ((trimAreaRect.Width > trimAreaRect.Height)  ? trimAreaRect.Width : trimAreaRect.Height);
 
+            if (_CroppedImage != null)
+            {
+                _CroppedImage.Dispose();
+            }
             _CroppedImage = null;
             _CroppedImage = new System.Drawing.Bitmap(croppedWidth, croppedHeight, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             BitmapData data = _CroppedImage.LockBits(new Rectangle(0, 0, croppedWidth, croppedHeight), ImageLockMode.WriteOnly, PixelFormat.Format24bppRgb);
@@ -1085,7 +1099,7 @@ namespace TaltaNex
 
             byte[] turnedBytes = new byte[originalImageBytes.Length];
             int idxImagePos = 0;
-            for (int i = _TrimImageHeight - 1; i > 0; i--)
+            for (int i = _TrimImageHeight - 1; i >= 0; i--)
             {
                 int pos = i * originalStrides;
                 System.Array.Copy(originalImageBytes, pos, turnedBytes, idxImagePos, originalStrides);
@@ -1251,6 +1265,10 @@ namespace TaltaNex
 
         void TrimWriteH(byte[,] trimRBytes, byte[,] trimGBytes, byte[,] trimBBytes, int lX, int lY)
         {
+            if (_CroppedImage != null)
+            {
+                _CroppedImage.Dispose();
+            }
             _CroppedImage = null;
             _CroppedImage = new System.Drawing.Bitmap(lX + 1, lY + 1, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             BitmapData data = _CroppedImage.LockBits(new Rectangle(0, 0, _CroppedImage.Width, _CroppedImage.Height), System.Drawing.Imaging.ImageLockMode.WriteOnly, PixelFormat.Format24bppRgb);
@@ -1282,6 +1300,10 @@ namespace TaltaNex
         void TrimWriteRot180(byte[,] trimRBytes, byte[,] trimGBytes, byte[,] trimBBytes, int lX, int lY)
         {
 
+            if (_CroppedImage != null)
+            {
+                _CroppedImage.Dispose();
+            }
             _CroppedImage = null;
             _CroppedImage = new System.Drawing.Bitmap(lX + 1, lY + 1, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             BitmapData data = _CroppedImage.LockBits(new Rectangle(0, 0, _CroppedImage.Width, _CroppedImage.Height), System.Drawing.Imaging.ImageLockMode.WriteOnly, PixelFormat.Format24bppRgb);

@@ -142,8 +142,11 @@ namespace TaltaNex.Tests
             var trim = new[] { "txtTrimPointX", "txtTrimPointY", "txtTrimWidth", "txtTrimHeight" }
                 .Select(n => Get<NumericUpDown>(form, n)).ToArray();
 
+            // 枠を描いた Graphics は、次に枠を描くときに破棄する
+            var graphics = Get<Graphics>(form, "_Graphics");
             Drag(form, MouseButtons.Left, 40, 5, 80, 90);
             Assert.Equal(new decimal[] { 40, 5, 40, 85 }, trim.Select(t => t.Value));
+            Assert.Throws<ArgumentException>(() => graphics.ClipBounds);
 
             // 右ドラッグで枠を動かす
             Drag(form, MouseButtons.Right, 50, 20, 55, 23);
@@ -160,6 +163,10 @@ namespace TaltaNex.Tests
             trim[2].Value = 30;
             Assert.Equal(new Point(40, 5), TaltaNexProcess.Instance().MouseDownPoint);
             Assert.Equal(new Point(70, 90), TaltaNexProcess.Instance().MouseUpPoint);
+            // トリミングタブを選ぶと枠を描き直し、前の Graphics は破棄する
+            graphics = Get<Graphics>(form, "_Graphics");
+            Call(form, "tabSelect_SelectedIndexChanged", null, EventArgs.Empty);
+            Assert.Throws<ArgumentException>(() => graphics.ClipBounds);
         }
 
         /// <summary>
@@ -190,9 +197,12 @@ namespace TaltaNex.Tests
             Assert.Equal("1680", Get<ComboBox>(form, "cmbMeasurePictHeight").Text);
             Assert.Equal(Properties.Resources.DirectionValueHorz, Get<ComboBox>(form, "cmbMeasureAnalyzeDirection").Text);
 
+            var font = Get<TextBox>(form, "textboxMeasureResult").Font;
             Call(form, "buttonProcStart_Click", null, EventArgs.Empty);
             // 5 行目から 75 行目のうち 45 行目: 100 + 400 * 40 / 70
             Assert.Equal("329本", Get<TextBox>(form, "textboxMeasureResult").Text);
+            // 結果の文字の大きさを変えたら前のフォントは破棄する
+            Assert.Throws<ArgumentException>(() => font.GetHeight());
             Assert.Equal(45, processing.LimitingResolutionPosition);
 
             // 結果のコピー: クリップボードと作業フォルダの result.csv
@@ -328,6 +338,12 @@ namespace TaltaNex.Tests
             Assert.Equal(Color.Red, text[4].BackColor);
             Assert.Equal(500, form.calcParam[4]);
 
+            // 数値でない行のある Setting.csv は読めず、ファイルを開いたままにもしない
+            File.WriteAllText(work + Form1.SETTING_FNAME, "abc");
+            Answer(DialogResult.OK);
+            Assert.Throws<System.Reflection.TargetInvocationException>(() => Call(form, "btnRead_Click", null, EventArgs.Empty));
+            File.WriteAllText(work + Form1.SETTING_FNAME, "");
+
             // Setting.csv を書けないときは知らせて続ける
             File.Delete(work + Form1.SETTING_FNAME);
             Directory.CreateDirectory(work + Form1.SETTING_FNAME);
@@ -341,10 +357,19 @@ namespace TaltaNex.Tests
         public void ChartMenuShowsTheSampleOfEachMode()
         {
             var form = CreateForm();
-            var dialogs = Answer(DialogResult.OK);
+            Form dialog = null;
+            Image[] samples = null;
+            WhenModal(shown =>
+            {
+                dialog = shown;
+                samples = shown.Controls.OfType<PictureBox>().Select(p => p.Image).ToArray();
+                shown.DialogResult = DialogResult.OK;
+                return true;
+            });
             Call(form, "toolStripMenuItemChart_Click", null, EventArgs.Empty);
-            var samples = dialogs.Single().Controls.OfType<PictureBox>().Select(p => p.Image).ToArray();
             Assert.Equal(2, samples.Count(i => i != null));
+            // 閉じたダイアログは破棄する
+            Assert.True(dialog.IsDisposed);
         }
     }
 }

@@ -142,9 +142,11 @@ namespace TaltaNex.Tests
             }
             Assert.NotEqual(orange, shown.GetPixel(TestUtil.WedgeLeft(5) + 2, 20 - 2).ToArgb());
 
-            // ウェッジが無ければ (開始 -1、終わり 0) 記録は描かない
+            // ウェッジが無ければ (開始 -1、終わり 0) 記録は描かない。前に読んだ切り取り画像は破棄する
+            var previous = TestUtil.Get<Bitmap>(processing, "_CroppedImage");
             Measure(TestUtil.Wedge(5, 0, 0, 0, 60));
             processing.DrawDetRcrd();
+            Assert.Throws<System.ArgumentException>(() => previous.Width);
         }
 
         [Fact]

@@ -108,7 +108,7 @@ namespace TaltaNex.Tests
         /// <summary>
         /// モーダルなダイアログが開くたびに answer を呼ぶ (answer が true を返したら終える)
         /// </summary>
-        static void WhenModal(Func<Form, bool> answer)
+        public static void WhenModal(Func<Form, bool> answer)
         {
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
