@@ -718,9 +718,7 @@ namespace TaltaNex
 				UpdateToolStripStatusLabelImageInfo();
 				processing.UpdateImageRectangle(GetImageRectangle());
 
-				if(_Graphics != null){ _Graphics.Dispose(); }
-				_Graphics = pctTargetPicture.CreateGraphics();
-				PaintTrimRect();
+				RedrawTrimRect();
 				_Graphics.Dispose();
 				_Graphics = null;
 				
